@@ -10,6 +10,9 @@ abstract class Shell : Form {
         SetClientSizeCore(width, 650);
         Dm.Put(this, header, 0, 0, width, 64);
         Dm.Put(this, content, 0, 64, width, 586);
+        var b = new Button { Text = "RU / EN" };
+        b.Click += delegate { Lang.En = !Lang.En; LanguageChanged(); };
+        if (languages) Dm.Put(header, b, 0, 0, 90, 64);
     }
 
     protected void AddGuide(int x, int y) { }
